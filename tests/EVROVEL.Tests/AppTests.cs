@@ -63,29 +63,33 @@ public class AppTests(AppHost host)
     }
 
     [Fact]
-    public void Catalogo_WithNoServer_ShowsOnlyPlaceholders()
+    public void Catalogo_WithNoServerOrAnErrorAnswer_ShowsOnlyPlaceholders()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         var cerrado = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/";
         listener.Stop();
-        var url = Environment.GetEnvironmentVariable("APPKG_URL");
-        Environment.SetEnvironmentVariable("APPKG_URL", cerrado);
-        try
+        var url = Environment.GetEnvironmentVariable("APPKG_URL")!;
+        // A closed port, and the stand-in under a path it does not serve (404 to every call).
+        foreach (var destino in new[] { cerrado, url + "nada/" })
         {
-            var window = host.Start();
-            host.Tap(window, "Catálogo");
-            var page = (CatalogoPage)window.Page!;
+            Environment.SetEnvironmentVariable("APPKG_URL", destino);
+            try
+            {
+                var window = host.Start();
+                host.Tap(window, "Catálogo");
+                var page = (CatalogoPage)window.Page!;
 
-            Assert.True(host.Ui(() => page.FindByName<Grid>("grContent").IsVisible));
-            Assert.Equal(["Marca"], Textos(page, "dpMarca"));
-            Assert.Equal(["Modelo"], Textos(page, "dpModelo"));
-            Assert.Equal(["Año"], Textos(page, "dpAño"));
-            Assert.Equal(["Linea"], Textos(page, "dpLinea"));
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("APPKG_URL", url);
+                Assert.True(host.Ui(() => page.FindByName<Grid>("grContent").IsVisible));
+                Assert.Equal(["Marca"], Textos(page, "dpMarca"));
+                Assert.Equal(["Modelo"], Textos(page, "dpModelo"));
+                Assert.Equal(["Año"], Textos(page, "dpAño"));
+                Assert.Equal(["Linea"], Textos(page, "dpLinea"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("APPKG_URL", url);
+            }
         }
     }
 

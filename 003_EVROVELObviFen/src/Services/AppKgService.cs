@@ -29,7 +29,7 @@ namespace EVROVEL.ObviFen.Services
         public Task<List<Catalogo>> ObtenerCatalogoLineaAsync(string marca, string modelo, string año, string linea) =>
             ObtenerAsync<Catalogo>($"api/catalogo?marca={Uri.EscapeDataString(marca)}&modelo={Uri.EscapeDataString(modelo)}&anio={Uri.EscapeDataString(año)}&linea={Uri.EscapeDataString(linea)}");
 
-        // Null when the server can't be reached or answers an error.
+        // Null when the server can't be reached (refused or timed out) or answers an error.
         private async Task<List<T>> ObtenerAsync<T>(string ruta)
         {
             try
@@ -39,7 +39,7 @@ namespace EVROVEL.ObviFen.Services
                     return null;
                 return await respuesta.Content.ReadFromJsonAsync<List<T>>();
             }
-            catch (HttpRequestException)
+            catch (Exception e) when (e is HttpRequestException or TaskCanceledException)
             {
                 return null;
             }
