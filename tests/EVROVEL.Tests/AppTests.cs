@@ -40,10 +40,7 @@ public class AppTests(AppHost host)
     [Fact]
     public void Catalogo_PickersCascadeToTheMatchingParts_AndAnotherMakeResetsLinea()
     {
-        var window = host.Start();
-        host.Tap(window, "Catálogo");
-        var page = (CatalogoPage)window.Page!;
-        Assert.True(host.Ui(() => page.FindByName<Grid>("grContent").IsVisible));
+        var page = AbrirCatalogo();
 
         Assert.Equal(["Marca", "Ford", "Nissan", "Honda"], Textos(page, "dpMarca"));
         Elegir(page, "dpMarca", "Ford");
@@ -76,11 +73,8 @@ public class AppTests(AppHost host)
             Environment.SetEnvironmentVariable("APPKG_URL", destino);
             try
             {
-                var window = host.Start();
-                host.Tap(window, "Catálogo");
-                var page = (CatalogoPage)window.Page!;
+                var page = AbrirCatalogo();
 
-                Assert.True(host.Ui(() => page.FindByName<Grid>("grContent").IsVisible));
                 Assert.Equal(["Marca"], Textos(page, "dpMarca"));
                 Assert.Equal(["Modelo"], Textos(page, "dpModelo"));
                 Assert.Equal(["Año"], Textos(page, "dpAño"));
@@ -131,6 +125,16 @@ public class AppTests(AppHost host)
         });
 
         Assert.Equal((2.5, 1.0), escalas);
+    }
+
+    // Starts the app, opens the catalogue from InicioPage and checks that its content shows.
+    CatalogoPage AbrirCatalogo()
+    {
+        var window = host.Start();
+        host.Tap(window, "Catálogo");
+        var page = (CatalogoPage)window.Page!;
+        Assert.True(host.Ui(() => page.FindByName<Grid>("grContent").IsVisible));
+        return page;
     }
 
     List<string> Textos(CatalogoPage page, string picker) =>
