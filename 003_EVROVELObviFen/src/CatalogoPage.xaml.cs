@@ -186,9 +186,9 @@ namespace EVROVEL.ObviFen
                 BindableLayout.SetItemsSource(ListaCatalogo, null);
                 spinner.IsRunning = true;
                 var obtenercatalogo = await _AppKgService.ObtenerCatalogoLineaAsync(marcaSeleccionada.Value.ToString(), modeloSeleccionado.Value.ToString(), añoSeleccionado.Value.ToString(), lineaSeleccionada.Value.ToString());
+                spinner.IsRunning = false;
                 if (obtenercatalogo!= null)
                 {
-                    spinner.IsRunning = false;
                     BindableLayout.SetItemsSource(ListaCatalogo, obtenercatalogo);
                 }
             }
