@@ -113,22 +113,22 @@ namespace EVROVEL.ObviFen
                 // Both make and model values are sent as shown in the pickers. On the first pass
                 // of the cascade they can still be placeholders.
                 ListAño = await _AppKgService.ObtenerAñoAsync(marcaSeleccionada.Value.ToString(), modeloSeleccionado.Value.ToString());
-                List<dpPicker> ListáNO1 = new List<dpPicker>();
+                List<dpPicker> ListAño1 = new List<dpPicker>();
                 if (ListAño != null)
                 {
-                    ListáNO1.Add(new dpPicker { Text = "Año", Value = "Año" });
+                    ListAño1.Add(new dpPicker { Text = "Año", Value = "Año" });
                     foreach (var item in ListAño)
                     {
-                        ListáNO1.Add(new dpPicker { Text = item.Años,Value=item.Años });
+                        ListAño1.Add(new dpPicker { Text = item.Años,Value=item.Años });
                     }
-                    dpAño.ItemsSource = ListáNO1;
-                    dpAño.SelectedItem = ListáNO1.FirstOrDefault(x => x.Value == "Año");
+                    dpAño.ItemsSource = ListAño1;
+                    dpAño.SelectedItem = ListAño1.FirstOrDefault(x => x.Value == "Año");
                 }
                 else
                 {
-                    ListáNO1.Add(new dpPicker { Text = "Año", Value = "Año" });
-                    dpAño.ItemsSource = ListáNO1;
-                    dpAño.SelectedItem = ListáNO1.FirstOrDefault(x => x.Value == "Año");
+                    ListAño1.Add(new dpPicker { Text = "Año", Value = "Año" });
+                    dpAño.ItemsSource = ListAño1;
+                    dpAño.SelectedItem = ListAño1.FirstOrDefault(x => x.Value == "Año");
                 }
             }
         }
