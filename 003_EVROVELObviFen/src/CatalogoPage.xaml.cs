@@ -71,7 +71,7 @@ namespace EVROVEL.ObviFen
                 };
                 // Right after startup this passes the placeholder text "Marca" as the make,
                 // because the first automatic selection is the placeholder.
-                ListModelo = await _AppKgService.ObtenerModeloAsync(marcaSeleccionada.Value.ToString());
+                ListModelo = await _AppKgService.ObtenerModeloAsync(marcaSeleccionada.Value);
                 List<dpPicker> ListModelo1 = new List<dpPicker>();
                 if (ListModelo != null)
                 {
@@ -112,7 +112,7 @@ namespace EVROVEL.ObviFen
                 };
                 // Both make and model values are sent as shown in the pickers. On the first pass
                 // of the cascade they can still be placeholders.
-                ListAño = await _AppKgService.ObtenerAñoAsync(marcaSeleccionada.Value.ToString(), modeloSeleccionado.Value.ToString());
+                ListAño = await _AppKgService.ObtenerAñoAsync(marcaSeleccionada.Value, modeloSeleccionado.Value);
                 List<dpPicker> ListAño1 = new List<dpPicker>();
                 if (ListAño != null)
                 {
@@ -151,7 +151,7 @@ namespace EVROVEL.ObviFen
                     dpLinea.ItemsSource = ListLinea1;
                     dpLinea.SelectedItem = ListLinea1.FirstOrDefault(x => x.Value == "Linea");
                 };
-                obtenerlinea = await _AppKgService.ObtenerLineaAsync(marcaSeleccionada.Value.ToString(), modeloSeleccionado.Value.ToString(), añoSeleccionado.Value.ToString());
+                obtenerlinea = await _AppKgService.ObtenerLineaAsync(marcaSeleccionada.Value, modeloSeleccionado.Value, añoSeleccionado.Value);
                 List<dpPicker> ListLinea = new List<dpPicker>();
                 if (obtenerlinea != null)
                 {
@@ -185,7 +185,7 @@ namespace EVROVEL.ObviFen
                 // while the new list loads.
                 BindableLayout.SetItemsSource(ListaCatalogo, null);
                 spinner.IsRunning = true;
-                var obtenercatalogo = await _AppKgService.ObtenerCatalogoLineaAsync(marcaSeleccionada.Value.ToString(), modeloSeleccionado.Value.ToString(), añoSeleccionado.Value.ToString(), lineaSeleccionada.Value.ToString());
+                var obtenercatalogo = await _AppKgService.ObtenerCatalogoLineaAsync(marcaSeleccionada.Value, modeloSeleccionado.Value, añoSeleccionado.Value, lineaSeleccionada.Value);
                 spinner.IsRunning = false;
                 if (obtenercatalogo!= null)
                 {
